@@ -1,0 +1,110 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Belvitia.Api {
+	/// <summary>
+	/// Wraps a Java HttpResponseCallback for managed callers; its handler is what Java's call into
+	/// a managed callback runs.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/belvitia/api/HttpResponseCallback", DoNotGenerateAcw=true)]
+	internal partial class IHttpResponseCallbackInvoker : global::Java.Lang.Object, global::Com.Belvitia.Api.IHttpResponseCallback {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/belvitia/api/HttpResponseCallback", typeof (IHttpResponseCallbackInvoker));
+
+		static IntPtr java_class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1422:Validate platform compatibility", Justification = "Lifting deprecation from base property override.")]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1422:Validate platform compatibility", Justification = "Lifting deprecation from base property override.")]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1422:Validate platform compatibility", Justification = "Lifting deprecation from base property override.")]
+		[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
+		[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		IntPtr class_ref;
+
+		public static global::Com.Belvitia.Api.IHttpResponseCallback? GetObject (IntPtr handle, JniHandleOwnership transfer)
+		{
+			return global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.IHttpResponseCallback> (handle, transfer);
+		}
+
+		/// <summary>
+		/// Rejects a Java object that does not implement the interface, before the base constructor
+		/// adopts its handle.
+		/// </summary>
+		static IntPtr Validate (IntPtr handle)
+		{
+			if (!JNIEnv.IsInstanceOf (handle, java_class_ref))
+				throw new InvalidCastException (
+					string.Format (
+						"Unable to convert instance of type '{0}' to type '{1}'.",
+						JNIEnv.GetClassNameFromInstance (handle),
+						"com.belvitia.api.HttpResponseCallback"));
+			return handle;
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (this.class_ref != IntPtr.Zero)
+				JNIEnv.DeleteGlobalRef (this.class_ref);
+			this.class_ref = IntPtr.Zero;
+			base.Dispose (disposing);
+		}
+
+		public IHttpResponseCallbackInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
+		{
+			var lref = JNIEnv.GetObjectClass (Handle);
+			this.class_ref = JNIEnv.NewGlobalRef (lref);
+			JNIEnv.DeleteLocalRef (lref);
+		}
+
+		static Delegate? cb_onResult_Ljava_lang_String_Ljava_lang_Exception_;
+		static Delegate GetOnResult_Ljava_lang_String_Ljava_lang_Exception_Handler ()
+		{
+			if (cb_onResult_Ljava_lang_String_Ljava_lang_Exception_ == null)
+				cb_onResult_Ljava_lang_String_Ljava_lang_Exception_ = JNINativeWrapper.CreateDelegate ((_JniMarshal_PPLL_V) n_OnResult_Ljava_lang_String_Ljava_lang_Exception_);
+			return cb_onResult_Ljava_lang_String_Ljava_lang_Exception_;
+		}
+
+		/// <summary>
+		/// Entry point from Java: the arguments are borrowed, not owned, hence DoNotTransfer.
+		/// </summary>
+		static void n_OnResult_Ljava_lang_String_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_responseBody, IntPtr native_httpError)
+		{
+			global::Com.Belvitia.Api.IHttpResponseCallback __this = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.IHttpResponseCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
+			string? responseBody = JNIEnv.GetString (native_responseBody, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Exception? httpError = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_httpError, JniHandleOwnership.DoNotTransfer);
+			__this.OnResult (responseBody!, httpError!);
+		}
+
+		IntPtr id_onResult_Ljava_lang_String_Ljava_lang_Exception_;
+		public unsafe void OnResult (string responseBody, global::Java.Lang.Exception httpError)
+		{
+			if (id_onResult_Ljava_lang_String_Ljava_lang_Exception_ == IntPtr.Zero)
+				id_onResult_Ljava_lang_String_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onResult", "(Ljava/lang/String;Ljava/lang/Exception;)V");
+			IntPtr native_responseBody = JNIEnv.NewString (responseBody);
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_responseBody);
+			__args [1] = new JValue (httpError);
+			JNIEnv.CallVoidMethod (Handle, id_onResult_Ljava_lang_String_Ljava_lang_Exception_, __args);
+			JNIEnv.DeleteLocalRef (native_responseBody);
+		}
+
+	}
+}
