@@ -111,6 +111,8 @@ namespace Java.Lang
     public class Exception : Throwable
     {
         public Exception(IntPtr handle, JniHandleOwnership transfer) : base(handle, transfer) { }
+
+        public Exception(string? message) : base(JavaVM.ToHandle(new java.lang.Exception(message)), JniHandleOwnership.TransferLocalRef) { }
     }
 
     [Register("java/lang/Enum", DoNotGenerateAcw = true)]
