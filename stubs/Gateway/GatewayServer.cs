@@ -1,6 +1,6 @@
 // Stand-in for the payment gateway server behind the Java library: HTTP on 127.0.0.1, answering the
-// one authorization it was started with (401 for any other). It gives the configuration and keeps
-// the analytics uploads; anything else is 404.
+// one authorization it was started with (401 for any other). It gives the configuration, tokenizes
+// cards over GraphQL and REST, and keeps the analytics uploads; anything else is 404.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +18,8 @@ namespace Gateway
         const string ConfigurationPath = "/v1/configuration";
         const string AnalyticsPath = "/v1/analytics";
         const string GraphQLPath = "/graphql";
+        const string CreditCardsPath = "/v1/payment_methods/credit_cards";
+        const string InvalidNumber = "Credit card number is invalid";
 
         readonly HttpListener listener = new HttpListener();
         readonly string authorization;
@@ -95,6 +97,17 @@ namespace Gateway
                     return (200, new JsonArray(analyticsUploads.Select(u => u?.DeepClone()).ToArray()));
             case ("POST", GraphQLPath):
                 return (200, GraphQL(JsonNode.Parse(body)!.AsObject()));
+            case ("POST", CreditCardsPath):
+                var card = JsonNode.Parse(body)?["creditCard"];
+                var number = (string?)card?["number"] ?? "";
+                if (!PassesLuhn(number))
+                    return (422, Error(InvalidNumber));
+                return (201, new JsonObject {
+                    ["creditCards"] = new JsonArray(new JsonObject {
+                        ["nonce"] = NewToken(),
+                        ["details"] = new JsonObject { ["lastFour"] = LastFour(number), ["cardType"] = Brand(number) },
+                    }),
+                });
             default:
                 return (404, Error("Not found: " + method + " " + path));
             }
@@ -116,8 +129,52 @@ namespace Gateway
         JsonObject GraphQL(JsonObject request)
         {
             var query = (string?)request["query"] ?? "";
+            if (tokenizeOverGraphQL && query.Contains("tokenizeCreditCard")) {
+                var number = (string?)request["variables"]?["input"]?["creditCard"]?["number"] ?? "";
+                if (!PassesLuhn(number))
+                    return new JsonObject {
+                        ["errors"] = new JsonArray(new JsonObject {
+                            ["message"] = InvalidNumber,
+                            ["extensions"] = new JsonObject {
+                                ["errorType"] = "user_error",
+                                ["inputPath"] = new JsonArray("input", "creditCard", "number"),
+                            },
+                        }),
+                    };
+                return new JsonObject {
+                    ["data"] = new JsonObject {
+                        ["tokenizeCreditCard"] = new JsonObject {
+                            ["token"] = NewToken(),
+                            ["creditCard"] = new JsonObject { ["last4"] = LastFour(number), ["brand"] = Brand(number) },
+                        },
+                    },
+                };
+            }
             return new JsonObject { ["errors"] = new JsonArray(new JsonObject { ["message"] = "Unknown operation: " + query.Split('{')[0].Trim() }) };
         }
+
+        static string NewToken() => "tokencc_" + Guid.NewGuid().ToString("N");
+
+        static string LastFour(string number) => number.Length <= 4 ? number : number.Substring(number.Length - 4);
+
+        /// <summary>
+        /// The Luhn check: from the right, every second digit doubled (less 9 past 9), the sum a
+        /// multiple of 10.
+        /// </summary>
+        static bool PassesLuhn(string number)
+        {
+            if (number.Length < 12 || !number.All(char.IsAsciiDigit))
+                return false;
+            var sum = number.Reverse().Select((c, i) => (c - '0') * (i % 2 == 1 ? 2 : 1)).Sum(d => d > 9 ? d - 9 : d);
+            return sum % 10 == 0;
+        }
+
+        static string Brand(string number) =>
+            number.StartsWith('4') ? "Visa"
+            : (number[..2] is "51" or "52" or "53" or "54" or "55" || int.Parse(number[..4]) is >= 2221 and <= 2720) ? "MasterCard"
+            : number.StartsWith("34") || number.StartsWith("37") ? "American Express"
+            : number.StartsWith("6011") || number.StartsWith("65") ? "Discover"
+            : "Unknown";
 
         static JsonObject Error(string message) => new JsonObject { ["error"] = new JsonObject { ["message"] = message } };
 
