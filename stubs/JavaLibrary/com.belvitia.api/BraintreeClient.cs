@@ -154,7 +154,7 @@ namespace com.belvitia.api
         {
             var scheme = intent?.getData()?.getScheme();
             var status = string.Equals(scheme, returnUrlScheme, StringComparison.OrdinalIgnoreCase) ? BrowserSwitchResult.SUCCESS : BrowserSwitchResult.CANCELED;
-            var result = new BrowserSwitchResult(status, requestCode);
+            var result = new BrowserSwitchResult(status);
             if (!newTask)
                 return result;
             newTaskResults.AddOrUpdate(context, result);
@@ -212,16 +212,12 @@ namespace com.belvitia.api
         public const int CANCELED = 2;
 
         readonly int status;
-        readonly int requestCode;
 
-        public BrowserSwitchResult(int status, int requestCode)
+        public BrowserSwitchResult(int status)
         {
             this.status = status;
-            this.requestCode = requestCode;
         }
 
         public int getStatus() => status;
-
-        public int getRequestCode() => requestCode;
     }
 }

@@ -16,13 +16,6 @@ namespace com.belvitia.api
     /// </summary>
     public class HttpClientException : java.lang.Exception
     {
-        public readonly int statusCode;
-        public readonly string body;
-
-        public HttpClientException(int statusCode, string body) : base("HTTP " + statusCode + ": " + body)
-        {
-            this.statusCode = statusCode;
-            this.body = body;
-        }
+        public HttpClientException(int statusCode, string body) : base("HTTP " + statusCode + ": " + body) { }
     }
 }

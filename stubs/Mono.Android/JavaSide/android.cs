@@ -26,16 +26,12 @@ namespace android.content
 
     public class Intent
     {
-        readonly string? action;
         readonly android.net.Uri? data;
 
         public Intent(string? action, android.net.Uri? data)
         {
-            this.action = action;
             this.data = data;
         }
-
-        public string? getAction() => action;
 
         public android.net.Uri? getData() => data;
     }

@@ -28,8 +28,6 @@ namespace java.lang
 
         public bool isAssignableFrom(Class other) =>
             other == this || other.interfaces.Any(isAssignableFrom) || (other.superclass != null && isAssignableFrom(other.superclass));
-
-        public override string ToString() => (type != null && type.IsInterface ? "interface " : "class ") + getName();
     }
 
     public class Throwable : System.Exception
