@@ -97,7 +97,7 @@ namespace Android.Runtime
         static unsafe object? Call(IntPtr handle, IntPtr methodId, JValue* args)
         {
             var (name, signature) = JavaVM.MethodId(methodId);
-            var values = JavaVM.ReadArguments(JavaVM.ParseSignature(signature).Parameters, args);
+            var values = JavaVM.ReadArguments(signature, args);
             return JavaVM.Jni(() => JavaVM.Call(JavaVM.FromHandle(handle)!, name, signature, values));
         }
 
@@ -115,7 +115,7 @@ namespace Android.Runtime
         {
             var signature = JavaVM.MethodId(constructorId).Signature;
             fixed (JValue* values = args) {
-                var parameters = JavaVM.ReadArguments(JavaVM.ParseSignature(signature).Parameters, values);
+                var parameters = JavaVM.ReadArguments(signature, values);
                 return JavaVM.Jni(() => JavaVM.ToHandle(JavaVM.NewObject((java.lang.Class)JavaVM.FromHandle(klass)!, signature, parameters)));
             }
         }

@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
-using System.Runtime.ExceptionServices;
 using Android.Runtime;
 
 namespace Java.Interop
@@ -93,8 +92,6 @@ namespace Java.Interop
         public static string ClassName(Type type) => type.FullName!.Replace('.', '/').Replace('+', '$');
 
         static bool IsJavaSide(Type type) => type.Namespace != null && char.IsLower(type.Namespace[0]);
-
-        static bool IsPeer(object value) => value is IJavaObject;
 
         public static java.lang.Class FindClass(string jniName)
         {
@@ -188,13 +185,9 @@ namespace Java.Interop
         {
             if (type == typeof(void)) return "V";
             if (type == typeof(bool)) return "Z";
-            if (type == typeof(sbyte) || type == typeof(byte)) return "B";
-            if (type == typeof(char)) return "C";
-            if (type == typeof(short)) return "S";
+            if (type == typeof(byte)) return "B";
             if (type == typeof(int)) return "I";
             if (type == typeof(long)) return "J";
-            if (type == typeof(float)) return "F";
-            if (type == typeof(double)) return "D";
             if (type == typeof(string)) return "Ljava/lang/String;";
             if (type.IsArray) return "[" + Descriptor(type.GetElementType()!);
             return "L" + ClassName(type) + ";";
@@ -203,7 +196,7 @@ namespace Java.Interop
         /// <summary>
         /// Splits "(Landroid/content/Context;I)V" into its parameter and return descriptors.
         /// </summary>
-        public static (string[] Parameters, string Return) ParseSignature(string signature)
+        static (string[] Parameters, string Return) ParseSignature(string signature)
         {
             var parameters = new List<string>();
             var i = 1;
@@ -249,8 +242,8 @@ namespace Java.Interop
         /// </summary>
         public static object? Call(object target, string name, string signature, params object?[] args)
         {
-            if (IsPeer(target))
-                return CallWrapper((IJavaObject)target, name, signature, args);
+            if (target is IJavaObject wrapper)
+                return CallWrapper(wrapper, name, signature, args);
             var method = Best(target.GetType().GetMethods(BindingFlags.Public | BindingFlags.Instance).Where(m => m.Name == name), signature);
             if (method == null && name == "toString" && args.Length == 0)
                 return target.ToString();
@@ -285,15 +278,11 @@ namespace Java.Interop
             return allocated;
         }
 
-        static object? Invoke(MethodBase method, object? target, object?[] args)
-        {
-            try {
-                return method.Invoke(target, args);
-            } catch (TargetInvocationException e) when (e.InnerException != null) {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
-            }
-        }
+        /// <summary>
+        /// Invokes by reflection; what the member throws comes out as it is, not wrapped.
+        /// </summary>
+        static object? Invoke(MethodBase method, object? target, object?[] args) =>
+            method.Invoke(target, BindingFlags.DoNotWrapExceptions, null, args, null);
 
         /// <summary>
         /// A field by name. Kotlin's static Companion field can't share its name with the nested
@@ -330,13 +319,7 @@ namespace Java.Interop
             marshalled[1] = target.Handle;
             for (var i = 0; i < args.Length; i++)
                 marshalled[i + 2] = parameters[i][0] is 'L' or '[' ? ToHandle(args[i]) : args[i];
-            object? returned;
-            try {
-                returned = handler.DynamicInvoke(marshalled);
-            } catch (TargetInvocationException e) when (e.InnerException != null) {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
-            }
+            var returned = Invoke(handler.Method, handler.Target, marshalled);
             return result[0] is 'L' or '[' ? FromHandle((IntPtr)returned!) : returned;
         }
 
@@ -344,20 +327,16 @@ namespace Java.Interop
         /// Reads JNI arguments (JniArgumentValue or JValue, both one 8-byte slot each) as the
         /// signature's parameter descriptors say.
         /// </summary>
-        public static unsafe object?[] ReadArguments(string[] parameters, void* values)
+        public static unsafe object?[] ReadArguments(string signature, void* values)
         {
+            var parameters = ParseSignature(signature).Parameters;
             var args = new object?[parameters.Length];
             for (var i = 0; i < parameters.Length; i++) {
                 var slot = (byte*)values + 8 * i;
                 args[i] = parameters[i][0] switch {
                     'Z' => *(bool*)slot,
-                    'B' => *(sbyte*)slot,
-                    'C' => *(char*)slot,
-                    'S' => *(short*)slot,
                     'I' => *(int*)slot,
                     'J' => *(long*)slot,
-                    'F' => *(float*)slot,
-                    'D' => *(double*)slot,
                     _ => FromHandle(*(IntPtr*)slot),
                 };
             }
@@ -405,12 +384,7 @@ namespace Java.Interop
             var type = PeerType(GetClass(value), wanted);
             var constructor = type.GetConstructor(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance, new[] { typeof(IntPtr), typeof(JniHandleOwnership) })
                 ?? throw new InvalidCastException("No (IntPtr, JniHandleOwnership) constructor on " + type);
-            try {
-                return constructor.Invoke(new object[] { handle, JniHandleOwnership.DoNotTransfer });
-            } catch (TargetInvocationException e) when (e.InnerException != null) {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
-            }
+            return constructor.Invoke(BindingFlags.DoNotWrapExceptions, null, new object[] { handle, JniHandleOwnership.DoNotTransfer }, null);
         }
 
         static Type PeerType(java.lang.Class klass, Type wanted)
@@ -429,8 +403,8 @@ namespace Java.Interop
         }
 
         /// <summary>
-        /// A Java value as the managed type asks: strings and primitives as they are, arrays
-        /// element by element, objects as their managed peers.
+        /// A Java value as the managed type asks: strings and primitives as they are, objects as
+        /// their managed peers.
         /// </summary>
         public static object? ToManaged(object? value, Type type)
         {

@@ -108,7 +108,7 @@ namespace Java.Interop
 
             public unsafe void FinishCreateInstance(string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters)
             {
-                var args = JavaVM.ReadArguments(JavaVM.ParseSignature(constructorSignature).Parameters, parameters);
+                var args = JavaVM.ReadArguments(constructorSignature, parameters);
                 JavaVM.Jni(() => { JavaVM.Construct(Target(self), constructorSignature, args); return 0; });
             }
 
@@ -116,7 +116,7 @@ namespace Java.Interop
             {
                 var target = Target(self);
                 var (name, signature) = Split(id);
-                var args = JavaVM.ReadArguments(JavaVM.ParseSignature(signature).Parameters, parameters);
+                var args = JavaVM.ReadArguments(signature, parameters);
                 return JavaVM.Jni(() => JavaVM.Call(target, name, signature, args));
             }
 
@@ -144,7 +144,7 @@ namespace Java.Interop
             public unsafe JniObjectReference InvokeObjectMethod(string id, JniArgumentValue* parameters)
             {
                 var (name, signature) = Split(id);
-                var args = JavaVM.ReadArguments(JavaVM.ParseSignature(signature).Parameters, parameters);
+                var args = JavaVM.ReadArguments(signature, parameters);
                 return JavaVM.Jni(() => Reference(JavaVM.CallStatic(members.JniPeerType.Class, name, signature, args)));
             }
         }
