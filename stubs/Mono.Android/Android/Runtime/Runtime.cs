@@ -33,7 +33,6 @@ namespace Android.Runtime
     {
         DoNotTransfer = 0,
         TransferLocalRef = 1,
-        TransferGlobalRef = 2,
     }
 
     public interface IJavaObject : IDisposable
@@ -54,13 +53,9 @@ namespace Android.Runtime
     [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Explicit)]
     public struct JValue
     {
-        [System.Runtime.InteropServices.FieldOffset(0)] bool z;
-        [System.Runtime.InteropServices.FieldOffset(0)] int i;
         [System.Runtime.InteropServices.FieldOffset(0)] long j;
         [System.Runtime.InteropServices.FieldOffset(0)] IntPtr l;
 
-        public JValue(bool value) : this() { z = value; }
-        public JValue(int value) : this() { i = value; }
         public JValue(long value) : this() { j = value; }
         public JValue(IntPtr value) : this() { l = value; }
         public JValue(IJavaObject? value) : this() { l = value == null ? IntPtr.Zero : value.Handle; }
