@@ -47,16 +47,13 @@ namespace Lib.Android.Paypal.Com.Magnessdk.Network.Base {
 			if (Handle != IntPtr.Zero)
 				return;
 
-			try {
-				// Creation runs in two steps: allocate the Java object and bind the handle first,
-				// then run the Java no-argument constructor against this wrapper.
-				JniObjectReference o = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
-				// The new local reference is transferred to this wrapper, which from then on owns
-				// the Java object.
-				SetHandle (o.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
-			} finally {
-			}
+			// Creation runs in two steps: allocate the Java object and bind the handle first,
+			// then run the Java no-argument constructor against this wrapper.
+			JniObjectReference __r = _members.InstanceMethods.StartCreateInstance ("()V", GetType (), null);
+			// The new local reference is transferred to this wrapper, which from then on owns
+			// the Java object.
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("()V", this, null);
 		}
 
 		/// <summary>
