@@ -16,7 +16,6 @@ namespace Com.Belvitia.Api {
 		static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/belvitia/api/GraphQLQueryHelper", typeof (GraphQLQueryHelper));
 
 		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1422:Validate platform compatibility", Justification = "Lifting deprecation from base method.")]
-		[global::System.Diagnostics.CodeAnalysis.SuppressMessage ("CodeQuality", "CA1422:Validate platform compatibility", Justification = "Lifting deprecation from base method.")]
 		[global::Android.Runtime.Register ("INSTANCE")]
 		public static global::Com.Belvitia.Api.GraphQLQueryHelper Instance {
 			get {
