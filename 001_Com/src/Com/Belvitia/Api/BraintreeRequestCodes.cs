@@ -21,23 +21,23 @@ namespace Com.Belvitia.Api {
 		/// </summary>
 		[Register ("GOOGLE_PAY")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.GooglePay'. This class will be removed in a future release.")]
-		public const int GooglePay = (int) 13593;
+		public const int GooglePay = 13593;
 
 		[Register ("LOCAL_PAYMENT")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.LocalPayment'. This class will be removed in a future release.")]
-		public const int LocalPayment = (int) 13596;
+		public const int LocalPayment = 13596;
 
 		[Register ("PAYPAL")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.Paypal'. This class will be removed in a future release.")]
-		public const int Paypal = (int) 13591;
+		public const int Paypal = 13591;
 
 		[Register ("SAMSUNG_PAY")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.SamsungPay'. This class will be removed in a future release.")]
-		public const int SamsungPay = (int) 13595;
+		public const int SamsungPay = 13595;
 
 		[Register ("SEPA_DEBIT")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.SepaDebit'. This class will be removed in a future release.")]
-		public const int SepaDebit = (int) 13597;
+		public const int SepaDebit = 13597;
 
 		/// <summary>
 		/// ThreeDSecure at 13487 and Venmo at 13488 sit apart from the 1359x group, so a range
@@ -45,15 +45,15 @@ namespace Com.Belvitia.Api {
 		/// </summary>
 		[Register ("THREE_D_SECURE")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.ThreeDSecure'. This class will be removed in a future release.")]
-		public const int ThreeDSecure = (int) 13487;
+		public const int ThreeDSecure = 13487;
 
 		[Register ("VENMO")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.Venmo'. This class will be removed in a future release.")]
-		public const int Venmo = (int) 13488;
+		public const int Venmo = 13488;
 
 		[Register ("VISA_CHECKOUT")]
 		[Obsolete ("Use 'Com.Belvitia.Api.IBraintreeRequestCodes.VisaCheckout'. This class will be removed in a future release.")]
-		public const int VisaCheckout = (int) 13592;
+		public const int VisaCheckout = 13592;
 		#pragma warning restore CS0618
 	}
 }

@@ -90,10 +90,10 @@ namespace Com.Belvitia.Api {
 			/// reaches callers only when they are rebuilt, and the Java side keeps its own value.
 			/// </summary>
 			[global::Android.Runtime.Register ("UNKNOWN")]
-			public const string Unknown = (string) "An unknown error occurred.";
+			public const string Unknown = "An unknown error occurred.";
 
 			[global::Android.Runtime.Register ("USER")]
-			public const string User = (string) "Input is invalid.";
+			public const string User = "Input is invalid.";
 
 			/// <summary>
 			/// Nested Java classes use '$' in their JNI name; writing a '.' here would make the
@@ -149,7 +149,7 @@ namespace Com.Belvitia.Api {
 			/// byte-for-byte the same as the Java constant.
 			/// </summary>
 			[global::Android.Runtime.Register ("USER")]
-			public const string User = (string) "user_error";
+			public const string User = "user_error";
 
 			static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/belvitia/api/GraphQLConstants$ErrorTypes", typeof (ErrorTypes));
 
@@ -199,7 +199,7 @@ namespace Com.Belvitia.Api {
 			/// what the request asks for.
 			/// </summary>
 			[global::Android.Runtime.Register ("TOKENIZE_CREDIT_CARDS")]
-			public const string TokenizeCreditCards = (string) "tokenize_credit_cards";
+			public const string TokenizeCreditCards = "tokenize_credit_cards";
 
 			static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/belvitia/api/GraphQLConstants$Features", typeof (Features));
 
@@ -250,7 +250,7 @@ namespace Com.Belvitia.Api {
 			/// it changes which API behaviour the server applies.
 			/// </summary>
 			[global::Android.Runtime.Register ("API_VERSION")]
-			public const string ApiVersion = (string) "2018-03-06";
+			public const string ApiVersion = "2018-03-06";
 
 			static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/belvitia/api/GraphQLConstants$Headers", typeof (Headers));
 
@@ -300,40 +300,40 @@ namespace Com.Belvitia.Api {
 			/// "errorType" and "errortype" would not match.
 			/// </summary>
 			[global::Android.Runtime.Register ("ERRORS")]
-			public const string Errors = (string) "errors";
+			public const string Errors = "errors";
 
 			[global::Android.Runtime.Register ("ERROR_TYPE")]
-			public const string ErrorType = (string) "errorType";
+			public const string ErrorType = "errorType";
 
 			[global::Android.Runtime.Register ("EXTENSIONS")]
-			public const string Extensions = (string) "extensions";
+			public const string Extensions = "extensions";
 
 			[global::Android.Runtime.Register ("FEATURES")]
-			public const string Features = (string) "features";
+			public const string Features = "features";
 
 			[global::Android.Runtime.Register ("INPUT")]
-			public const string Input = (string) "input";
+			public const string Input = "input";
 
 			[global::Android.Runtime.Register ("INPUT_PATH")]
-			public const string InputPath = (string) "inputPath";
+			public const string InputPath = "inputPath";
 
 			[global::Android.Runtime.Register ("LEGACY_CODE")]
-			public const string LegacyCode = (string) "legacyCode";
+			public const string LegacyCode = "legacyCode";
 
 			[global::Android.Runtime.Register ("MESSAGE")]
-			public const string Message = (string) "message";
+			public const string Message = "message";
 
 			[global::Android.Runtime.Register ("OPERATION_NAME")]
-			public const string OperationName = (string) "operationName";
+			public const string OperationName = "operationName";
 
 			[global::Android.Runtime.Register ("QUERY")]
-			public const string Query = (string) "query";
+			public const string Query = "query";
 
 			[global::Android.Runtime.Register ("URL")]
-			public const string Url = (string) "url";
+			public const string Url = "url";
 
 			[global::Android.Runtime.Register ("VARIABLES")]
-			public const string Variables = (string) "variables";
+			public const string Variables = "variables";
 
 			static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/belvitia/api/GraphQLConstants$Keys", typeof (Keys));
 
@@ -383,7 +383,7 @@ namespace Com.Belvitia.Api {
 			/// string field in the response.
 			/// </summary>
 			[global::Android.Runtime.Register ("VALIDATION_NOT_ALLOWED")]
-			public const string ValidationNotAllowed = (string) "50000";
+			public const string ValidationNotAllowed = "50000";
 
 			static readonly global::Java.Interop.JniPeerMembers _members = new global::Android.Runtime.XAPeerMembers ("com/belvitia/api/GraphQLConstants$LegacyErrorCodes", typeof (LegacyErrorCodes));
 

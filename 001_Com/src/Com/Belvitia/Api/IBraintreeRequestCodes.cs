@@ -12,28 +12,28 @@ namespace Com.Belvitia.Api {
 	[Register ("com/belvitia/api/BraintreeRequestCodes", "", "")]
 	public interface IBraintreeRequestCodes : IJavaObject, IDisposable, IJavaPeerable {
 		[Register ("GOOGLE_PAY")]
-		public const int GooglePay = (int) 13593;
+		public const int GooglePay = 13593;
 
 		[Register ("LOCAL_PAYMENT")]
-		public const int LocalPayment = (int) 13596;
+		public const int LocalPayment = 13596;
 
 		[Register ("PAYPAL")]
-		public const int Paypal = (int) 13591;
+		public const int Paypal = 13591;
 
 		[Register ("SAMSUNG_PAY")]
-		public const int SamsungPay = (int) 13595;
+		public const int SamsungPay = 13595;
 
 		[Register ("SEPA_DEBIT")]
-		public const int SepaDebit = (int) 13597;
+		public const int SepaDebit = 13597;
 
 		[Register ("THREE_D_SECURE")]
-		public const int ThreeDSecure = (int) 13487;
+		public const int ThreeDSecure = 13487;
 
 		[Register ("VENMO")]
-		public const int Venmo = (int) 13488;
+		public const int Venmo = 13488;
 
 		[Register ("VISA_CHECKOUT")]
-		public const int VisaCheckout = (int) 13592;
+		public const int VisaCheckout = 13592;
 
 		/// <summary>
 		/// The Kotlin companion of the interface; __TypeRegistrations maps its Java name here.
