@@ -159,7 +159,7 @@ namespace Com.Belvitia.Api {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// A null context is passed as a zero handle rather than throwing on the managed
 				// side; any null check happens in Java.
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (clientTokenProvider == null ? IntPtr.Zero : ((global::Java.Lang.Object) clientTokenProvider).Handle);
 				// The JNI signature string must exactly match the Java constructor; it selects the
 				// overload, and a mismatch fails at run time rather than at build time.
@@ -191,7 +191,7 @@ namespace Com.Belvitia.Api {
 			IntPtr native_returnUrlScheme = JNIEnv.NewString (returnUrlScheme);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (clientTokenProvider == null ? IntPtr.Zero : ((global::Java.Lang.Object) clientTokenProvider).Handle);
 				__args [2] = new JniArgumentValue (native_returnUrlScheme);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Lcom/belvitia/api/ClientTokenProvider;Ljava/lang/String;)V", GetType (), __args);
@@ -220,7 +220,7 @@ namespace Com.Belvitia.Api {
 			IntPtr native_authorization = JNIEnv.NewString (authorization);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_authorization);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Ljava/lang/String;)V", GetType (), __args);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
@@ -247,7 +247,7 @@ namespace Com.Belvitia.Api {
 			IntPtr native_returnUrlScheme = JNIEnv.NewString (returnUrlScheme);
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (native_authorization);
 				__args [2] = new JniArgumentValue (native_returnUrlScheme);
 				var __r = _members.InstanceMethods.StartCreateInstance ("(Landroid/content/Context;Ljava/lang/String;Ljava/lang/String;)V", GetType (), __args);
@@ -322,7 +322,7 @@ namespace Com.Belvitia.Api {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
 				// A null context is sent as a zero handle.
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
 			} finally {
 				GC.KeepAlive (context);
@@ -336,7 +336,7 @@ namespace Com.Belvitia.Api {
 			const string __id = "deliverBrowserSwitchResultFromNewTask.(Landroid/content/Context;)Lcom/belvitia/api/BrowserSwitchResult;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				// This call is virtual so a managed subclass that overrides the method is reached
 				// when Java code calls it, through the handler named in the Register attribute.
 				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, __args);
@@ -373,7 +373,7 @@ namespace Com.Belvitia.Api {
 			const string __id = "getBrowserSwitchResultFromNewTask.(Landroid/content/Context;)Lcom/belvitia/api/BrowserSwitchResult;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				// Null when the Java method returns null, which the nullable return type allows.
 				return global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.BrowserSwitchResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -407,7 +407,7 @@ namespace Com.Belvitia.Api {
 			const string __id = "getManifestActivityInfo.(Ljava/lang/Class;)Landroid/content/pm/ActivityInfo;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-				__args [0] = new JniArgumentValue (klass == null ? IntPtr.Zero : ((global::Java.Lang.Object) klass).Handle);
+				__args [0] = new JniArgumentValue (klass == null ? IntPtr.Zero : klass.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				// Null when Java finds no matching activity info.
 				return global::Java.Lang.Object.GetObject<global::Android.Content.PM.ActivityInfo> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
@@ -437,7 +437,7 @@ namespace Com.Belvitia.Api {
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				__args [0] = new JniArgumentValue (native_urlScheme);
-				__args [1] = new JniArgumentValue (klass == null ? IntPtr.Zero : ((global::Java.Lang.Object) klass).Handle);
+				__args [1] = new JniArgumentValue (klass == null ? IntPtr.Zero : klass.Handle);
 				// The return value is read before finally runs, so releasing the string cannot
 				// affect it.
 				return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, __args);
@@ -477,10 +477,10 @@ namespace Com.Belvitia.Api {
 			const string __id = "parseBrowserSwitchResult.(Landroid/content/Context;ILandroid/content/Intent;)Lcom/belvitia/api/BrowserSwitchResult;";
 			try {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
-				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				// The request code is passed as a plain Java int with no reference to release.
 				__args [1] = new JniArgumentValue (requestCode);
-				__args [2] = new JniArgumentValue (intent == null ? IntPtr.Zero : ((global::Java.Lang.Object) intent).Handle);
+				__args [2] = new JniArgumentValue (intent == null ? IntPtr.Zero : intent.Handle);
 				var __rm = _members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, __args);
 				return global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.BrowserSwitchResult> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
 			} finally {
@@ -625,7 +625,7 @@ namespace Com.Belvitia.Api {
 				const string __id = "isAnalyticsEnabled.(Lcom/belvitia/api/Configuration;)Z";
 				try {
 					JniArgumentValue* __args = stackalloc JniArgumentValue [1];
-					__args [0] = new JniArgumentValue (configuration == null ? IntPtr.Zero : ((global::Java.Lang.Object) configuration).Handle);
+					__args [0] = new JniArgumentValue (configuration == null ? IntPtr.Zero : configuration.Handle);
 					// Despite the name, this is an instance call on the companion object, so it
 					// needs a wrapped companion instance.
 					return _members.InstanceMethods.InvokeNonvirtualBooleanMethod (__id, this, __args);

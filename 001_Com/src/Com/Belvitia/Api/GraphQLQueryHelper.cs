@@ -78,7 +78,7 @@ namespace Com.Belvitia.Api {
 				JniArgumentValue* __args = stackalloc JniArgumentValue [2];
 				// A null context is passed to Java as a null reference, so any null handling is
 				// left to the Java method.
-				__args [0] = new JniArgumentValue ((context == null) ? IntPtr.Zero : ((global::Java.Lang.Object) context).Handle);
+				__args [0] = new JniArgumentValue (context == null ? IntPtr.Zero : context.Handle);
 				__args [1] = new JniArgumentValue (queryResource);
 				var __rm = _members.StaticMethods.InvokeObjectMethod (__id, __args);
 				// Turns the returned Java string into a managed string and frees the local
