@@ -221,9 +221,9 @@ namespace Lib.Android.Paypal.Com.Magnessdk.Network.Base {
 		{
 			// GetObjectClass returns a local reference; it is promoted to a global one and the
 			// local one freed so it stays valid beyond this JNI frame.
-			IntPtr value = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (value);
-			JNIEnv.DeleteLocalRef (value);
+			IntPtr lref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (lref);
+			JNIEnv.DeleteLocalRef (lref);
 		}
 
 		static IntPtr Validate (IntPtr handle)
