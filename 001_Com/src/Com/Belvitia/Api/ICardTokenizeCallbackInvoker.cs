@@ -85,22 +85,22 @@ namespace Com.Belvitia.Api {
 		/// <summary>
 		/// Entry point from Java: the arguments are borrowed, not owned, hence DoNotTransfer.
 		/// </summary>
-		static void n_OnResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		static void n_OnResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_nonce, IntPtr native_exception)
 		{
 			global::Com.Belvitia.Api.ICardTokenizeCallback __this = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.ICardTokenizeCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			global::Com.Belvitia.Api.CardNonce? p0 = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.CardNonce> (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::Java.Lang.Exception? p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_p1, JniHandleOwnership.DoNotTransfer);
-			__this.OnResult (p0!, p1!);
+			global::Com.Belvitia.Api.CardNonce? nonce = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.CardNonce> (native_nonce, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Exception? exception = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_exception, JniHandleOwnership.DoNotTransfer);
+			__this.OnResult (nonce!, exception!);
 		}
 
 		IntPtr id_onResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_;
-		public unsafe void OnResult (global::Com.Belvitia.Api.CardNonce p0, global::Java.Lang.Exception p1)
+		public unsafe void OnResult (global::Com.Belvitia.Api.CardNonce nonce, global::Java.Lang.Exception exception)
 		{
 			if (id_onResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_ == IntPtr.Zero)
 				id_onResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onResult", "(Lcom/belvitia/api/CardNonce;Ljava/lang/Exception;)V");
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (p0);
-			__args [1] = new JValue (p1);
+			__args [0] = new JValue (nonce);
+			__args [1] = new JValue (exception);
 			JNIEnv.CallVoidMethod (Handle, id_onResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_, __args);
 		}
 

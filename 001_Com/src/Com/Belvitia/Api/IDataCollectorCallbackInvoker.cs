@@ -85,25 +85,25 @@ namespace Com.Belvitia.Api {
 		/// <summary>
 		/// Entry point from Java: the arguments are borrowed, not owned, hence DoNotTransfer.
 		/// </summary>
-		static void n_OnResult_Ljava_lang_String_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1)
+		static void n_OnResult_Ljava_lang_String_Ljava_lang_Exception_ (IntPtr jnienv, IntPtr native__this, IntPtr native_deviceData, IntPtr native_exception)
 		{
 			global::Com.Belvitia.Api.IDataCollectorCallback __this = global::Java.Lang.Object.GetObject<global::Com.Belvitia.Api.IDataCollectorCallback> (jnienv, native__this, JniHandleOwnership.DoNotTransfer)!;
-			string? p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
-			global::Java.Lang.Exception? p1 = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_p1, JniHandleOwnership.DoNotTransfer);
-			__this.OnResult (p0!, p1!);
+			string? deviceData = JNIEnv.GetString (native_deviceData, JniHandleOwnership.DoNotTransfer);
+			global::Java.Lang.Exception? exception = global::Java.Lang.Object.GetObject<global::Java.Lang.Exception> (native_exception, JniHandleOwnership.DoNotTransfer);
+			__this.OnResult (deviceData!, exception!);
 		}
 
 		IntPtr id_onResult_Ljava_lang_String_Ljava_lang_Exception_;
-		public unsafe void OnResult (string p0, global::Java.Lang.Exception p1)
+		public unsafe void OnResult (string deviceData, global::Java.Lang.Exception exception)
 		{
 			if (id_onResult_Ljava_lang_String_Ljava_lang_Exception_ == IntPtr.Zero)
 				id_onResult_Ljava_lang_String_Ljava_lang_Exception_ = JNIEnv.GetMethodID (class_ref, "onResult", "(Ljava/lang/String;Ljava/lang/Exception;)V");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_deviceData = JNIEnv.NewString (deviceData);
 			JValue* __args = stackalloc JValue [2];
-			__args [0] = new JValue (native_p0);
-			__args [1] = new JValue (p1);
+			__args [0] = new JValue (native_deviceData);
+			__args [1] = new JValue (exception);
 			JNIEnv.CallVoidMethod (Handle, id_onResult_Ljava_lang_String_Ljava_lang_Exception_, __args);
-			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_deviceData);
 		}
 
 	}

@@ -50,7 +50,7 @@ namespace Com.Belvitia.Api
     public interface ICardTokenizeCallback : IJavaObject, IDisposable, IJavaPeerable
     {
         [Register("onResult", "(Lcom/belvitia/api/CardNonce;Ljava/lang/Exception;)V", "GetOnResult_Lcom_belvitia_api_CardNonce_Ljava_lang_Exception_Handler:Com.Belvitia.Api.ICardTokenizeCallbackInvoker, Braintree.Android")]
-        void OnResult(CardNonce p0, Java.Lang.Exception p1);
+        void OnResult(CardNonce nonce, Java.Lang.Exception exception);
     }
 
     /// <summary>
@@ -93,7 +93,7 @@ namespace Com.Belvitia.Api
     public interface IDataCollectorCallback : IJavaObject, IDisposable, IJavaPeerable
     {
         [Register("onResult", "(Ljava/lang/String;Ljava/lang/Exception;)V", "GetOnResult_Ljava_lang_String_Ljava_lang_Exception_Handler:Com.Belvitia.Api.IDataCollectorCallbackInvoker, Braintree.Android")]
-        void OnResult(string p0, Java.Lang.Exception p1);
+        void OnResult(string deviceData, Java.Lang.Exception exception);
     }
 
     /// <summary>
