@@ -63,7 +63,7 @@ namespace CalriRio
             var navigationPage = Application.Current.MainPage as Microsoft.Maui.Controls.NavigationPage;
             // A stack count of two is treated as the home state, not one; goingHome forces the
             // home colour when the count has not yet dropped.
-            if (navigationStackCount == 2 || goingHome)
+            if (navigationStackCount == DeepLinkService.HomeStackCount || goingHome)
             {
                 navigationPage.BarTextColor = (Color)Application.Current.Resources["StatusBarHomeTextColor"];
             }

@@ -11,7 +11,7 @@ namespace RxTouch.Shared.Services
     /// </summary>
     public static class DeepLinkService
     {
-        const int HomeStackCount = 2;
+        public const int HomeStackCount = 2;
 
         public static async Task OnAppLinkRequestReceived(Uri uri)
         {
